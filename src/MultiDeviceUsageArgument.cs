@@ -72,11 +72,11 @@ namespace JaldeMex.Reporting.MultiDeviceUsageExtension
             set { m_CustomMonthEndDay = value; }
         }
 
-        public void SetCustomStartDates(DateTime customStartDate1, DateTime customStartDate2)
+        public void SetCustomStartDates(DateTime customStartDate, DateTime customEndDate)
         {
             // The second argument becomes the end date, not a second start date.
-            this.CustomStartDateTicks = customStartDate1.Ticks;
-            this.CustomEndDateTicks = customStartDate2.Ticks;
+            this.CustomStartDateTicks = customStartDate.Ticks;
+            this.CustomEndDateTicks = customEndDate.Ticks;
         }
 
         public DateTime GetCustomStartDate()
